@@ -81,6 +81,7 @@ namespace launcher_SyvafenRALSAVEL
             this.Name = "Form1";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "RALSAVEL START";
+            this.Load += new System.EventHandler(this.Form1_Load);
             ((System.ComponentModel.ISupportInitialize)(this.logo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.zamknij)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.minimalizuj)).EndInit();
