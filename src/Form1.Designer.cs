@@ -31,9 +31,11 @@ namespace launcher_SyvafenRALSAVEL
             this.logo = new System.Windows.Forms.PictureBox();
             this.zamknij = new System.Windows.Forms.PictureBox();
             this.minimalizuj = new System.Windows.Forms.PictureBox();
+            this.status = new System.Windows.Forms.PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.logo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.zamknij)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.minimalizuj)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.status)).BeginInit();
             this.SuspendLayout();
             // 
             // logo
@@ -69,6 +71,14 @@ namespace launcher_SyvafenRALSAVEL
             this.minimalizuj.MouseEnter += new System.EventHandler(this.minimalizuj_MouseEnter);
             this.minimalizuj.MouseLeave += new System.EventHandler(this.minimalizuj_MouseLeave);
             // 
+            // status
+            // 
+            this.status.BackColor = System.Drawing.Color.Transparent;
+            this.status.Location = new System.Drawing.Point(790, 15);
+            this.status.Name = "status";
+            this.status.Size = new System.Drawing.Size(100, 30);
+            this.status.TabStop = false;
+            // 
             // Form1
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
@@ -77,6 +87,7 @@ namespace launcher_SyvafenRALSAVEL
             this.Controls.Add(this.logo);
             this.Controls.Add(this.minimalizuj);
             this.Controls.Add(this.zamknij);
+            this.Controls.Add(this.status);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "Form1";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -85,6 +96,7 @@ namespace launcher_SyvafenRALSAVEL
             ((System.ComponentModel.ISupportInitialize)(this.logo)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.zamknij)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.minimalizuj)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.status)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -94,5 +106,6 @@ namespace launcher_SyvafenRALSAVEL
         private System.Windows.Forms.PictureBox logo;
         private System.Windows.Forms.PictureBox zamknij;
         private System.Windows.Forms.PictureBox minimalizuj;
+        private System.Windows.Forms.PictureBox status;
     }
 }

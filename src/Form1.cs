@@ -6,7 +6,9 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using launcher_SyvafenRALSAVEL.Klasy;
@@ -16,10 +18,13 @@ namespace launcher_SyvafenRALSAVEL
 {
     /// <summary>
     /// The launcher's main window: a borderless form with its own close and minimize buttons and
-    /// one tile for each program that Globals names.
+    /// one tile for each program that Globals names, with its installed and published versions.
     /// </summary>
     public partial class Form1 : Form
     {
+        // Adres strony wersji z pliku admina.
+        private string adresWersji;
+
         // Klucz programu w Globals (kaper, button_kaper_enabled, kaper_wersja...) i przedrostek jego obrazów.
         private static readonly string[,] kafelki =
         {
@@ -40,12 +45,17 @@ namespace launcher_SyvafenRALSAVEL
                 kafelek.MouseLeave += (s, e) => kafelek.Image = ObrazKafelka(nr, false);
                 Controls.Add(kafelek);
                 Controls.Add(new Label { Name = "opis_" + program, Location = new Point(kafelek.Left, kafelek.Bottom + 2), Size = new Size(170, 45), BackColor = Color.Transparent });
+                Button pobierz = new Button { Name = "pobierz_" + program, Location = new Point(kafelek.Left, kafelek.Bottom + 49), Size = new Size(170, 26), BackgroundImageLayout = ImageLayout.Stretch, Visible = false };
+                pobierz.Click += (s, e) => Process.Start(Path.Combine(Utils.ZwrocSicezkeDoCommonFiles(), Globals.smallDownloaderEXE), "\"" + Pole(program) + "\"");
+                pobierz.MouseEnter += (s, e) => pobierz.BackgroundImage = pobierz.Text == "Aktualizuj" ? Resources.Universal_Aktualizuj_hover : null;
+                pobierz.MouseLeave += (s, e) => pobierz.BackgroundImage = pobierz.Text == "Aktualizuj" ? Resources.Universal_Aktualizuj_hover1 : null;
+                Controls.Add(pobierz);
             }
         }
 
         /// <summary>
-        /// Reads the admin file, then the installed version of every listed program; a program is
-        /// installed when its version is not "0.0.0.0".
+        /// Reads the admin file, then the installed version of every listed program (a program is
+        /// installed when its version is not "0.0.0.0"); online, also the published versions.
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
@@ -58,6 +68,45 @@ namespace launcher_SyvafenRALSAVEL
                 string wersja = zainstalowany == null ? "" : Utils.PobierzWersjeProgramu(zainstalowany.Sciezka, zainstalowany.Nazwa);
                 UstawPole(program + "_wersja", wersja);
                 UstawPole("button_" + program + "_enabled", wersja != "" && wersja != "0.0.0.0");
+                UstawPole(program + "_wersja_ralsavel", "");
+                UstawPole("button_" + program + "_jest_do_pobrania", false);
+            }
+            OdswiezKafelki();
+            bool online = Utils.HasConnection();
+            status.Image = online ? Resources.Online : Resources.Offline;
+            if (online)
+            {
+                PrzetworzWersje(Pobierz(adresWersji));
+            }
+        }
+
+        // Tekst strony albo null, gdy adresu brak lub serwer nie odpowiada.
+        private static string Pobierz(string adres)
+        {
+            try
+            {
+                using (WebClient klient = new WebClient { Encoding = Encoding.UTF8 })
+                {
+                    return klient.DownloadString(adres);
+                }
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Takes each program's published version from the versions page; one that differs from
+        /// the installed version is offered for download, or for update where it is installed.
+        /// </summary>
+        internal void PrzetworzWersje(string html)
+        {
+            for (int i = 0; i < kafelki.GetLength(0) - 1; i++)
+            {
+                string program = kafelki[i, 0];
+                string wersja = Utils.ZwrocNrWersjiProgramuPHP(html, (string)Pole(program), (string)Pole(program + "_3"));
+                UstawPole("button_" + program + "_jest_do_pobrania", wersja != "" && wersja != (string)Pole(program + "_wersja"));
             }
             OdswiezKafelki();
         }
@@ -74,6 +123,7 @@ namespace launcher_SyvafenRALSAVEL
             {
                 XElement admin = XDocument.Load(plik).Root;
                 Globals.listaProgramow = admin.Elements("Program").ToList();
+                adresWersji = (string)admin.Element("WersjeUrl");
                 foreach (XElement program in Globals.listaProgramow)
                 {
                     Globals.Programs.Add(new Klasy.Program { Nazwa = (string)program.Attribute("nazwa"), Sciezka = (string)program.Attribute("sciezka") });
@@ -90,7 +140,12 @@ namespace launcher_SyvafenRALSAVEL
                 string opis = (string)Pole(program);
                 if (program != "abStore")
                 {
-                    opis += "\nZainstalowana: " + ((bool)Pole("button_" + program + "_enabled") ? Pole(program + "_wersja") : "brak");
+                    bool zainstalowany = (bool)Pole("button_" + program + "_enabled");
+                    opis += "\nZainstalowana: " + (zainstalowany ? Pole(program + "_wersja") : "brak") + "\nDostępna: " + Pole(program + "_wersja_ralsavel");
+                    Control pobierz = Controls["pobierz_" + program];
+                    pobierz.Visible = (bool)Pole("button_" + program + "_jest_do_pobrania");
+                    pobierz.Text = zainstalowany ? "Aktualizuj" : "Pobierz";
+                    pobierz.BackgroundImage = zainstalowany ? Resources.Universal_Aktualizuj_hover1 : null;
                 }
                 Controls["opis_" + program].Text = opis;
             }
@@ -98,7 +153,9 @@ namespace launcher_SyvafenRALSAVEL
 
         private Image ObrazKafelka(int nr, bool najechany)
         {
-            string nazwa = kafelki[nr, 1] + ((bool)Pole("button_" + kafelki[nr, 0] + "_enabled") ? "_Normal" : "_inactive") + (najechany ? "_hover" : "");
+            string program = kafelki[nr, 0];
+            string stan = (bool)Pole("button_" + program + "_enabled") ? (!najechany && (bool)Pole("button_" + program + "_jest_do_pobrania") ? "_Normal_new_version" : "_Normal") : "_inactive";
+            string nazwa = kafelki[nr, 1] + stan + (najechany ? "_hover" : "");
             return (Image)Resources.ResourceManager.GetObject(nazwa == "BC_Normal" ? "B2C_Normal" : nazwa);
         }
 

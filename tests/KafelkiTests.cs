@@ -31,7 +31,7 @@ namespace tests
         }
 
         [Fact]
-        public void BezPlikuAdminaKafelkiSaNieaktywne()
+        public void BezPlikuAdminaIOfflineKafelkiSaNieaktywneINicNieJestDoPobrania()
         {
             File.Delete(Pomoc.PlikAdmina);
             using (Form1 okno = new Form1())
@@ -41,6 +41,8 @@ namespace tests
                 Assert.False(Globals.button_kaper_enabled || Globals.button_fakir_enabled || Globals.button_gang_enabled || Globals.button_mag_mobile_enabled || Globals.button_fakturka_enabled || Globals.button_mag_enabled || Globals.button_analizy_enabled || Globals.button_best_enabled || Globals.button_aukcje_enabled);
                 Pomoc.PokazujeObraz("Mg_inactive", okno, "kafelek_mag");
                 Pomoc.PokazujeObraz("B2C_Normal", okno, "kafelek_abStore");
+                Pomoc.PokazujeObraz("Offline", okno, "status");
+                Assert.False(Pomoc.Znajdz(okno, "pobierz_kaper").Visible);
             }
         }
 

@@ -36,18 +36,25 @@ namespace launcher_SyvafenRALSAVEL.Klasy
 
                 try
                 {
-                    // IndexOf does not throw for a missing match, so program2 is always used; the
-                    // catch is reached only when html or program2 is null.
+                    // program2 is used where the page names it, else program; the catch is
+                    // reached only when html or program2 is null.
                     tmp_start = html.IndexOf(program2);
-                    program = program2;
+                    if (tmp_start == -1)
+                    {
+                        tmp_start = html.IndexOf(program);
+                    }
+                    else
+                    {
+                        program = program2;
+                    }
                 }
                 catch
                 {
                     tmp_start = html.IndexOf(program);
                 }
 
-                // When program2 is absent, tmp_start is -1 and this IndexOf throws, so the result
-                // stays empty.
+                // When neither name is on the page, tmp_start is -1 and this IndexOf throws, so
+                // the result stays empty.
                 i = html.IndexOf("Version</TD><TD>", tmp_start);
                 k = html.IndexOf("</TD></TR><TR><TD>Build", i);
 
@@ -63,7 +70,7 @@ namespace launcher_SyvafenRALSAVEL.Klasy
                 wersja = wersja.Replace(Environment.NewLine, string.Empty);
 
                 // These programs publish a plain version string without reformatting.
-                if (("WF-Fakturka" == program) || ("WF-Mag Mobile 2" == program) || ("WF-MagMobile2" == program) || ("RALSAVEL Fakturka" == program))
+                if (("WF-Fakturka" == program) || ("WF-Mag Mobile 2" == program) || ("WF-MagMobile2" == program) || ("RALSAVEL Mobile" == program) || ("RALSAVEL Fakturka" == program))
                 {
                     result = wersja;
                 }
