@@ -32,10 +32,14 @@ namespace launcher_SyvafenRALSAVEL
             this.zamknij = new System.Windows.Forms.PictureBox();
             this.minimalizuj = new System.Windows.Forms.PictureBox();
             this.status = new System.Windows.Forms.PictureBox();
+            this.strzalkaLewo = new System.Windows.Forms.PictureBox();
+            this.strzalkaPrawo = new System.Windows.Forms.PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.logo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.zamknij)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.minimalizuj)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.status)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.strzalkaLewo)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.strzalkaPrawo)).BeginInit();
             this.SuspendLayout();
             // 
             // logo
@@ -79,6 +83,32 @@ namespace launcher_SyvafenRALSAVEL
             this.status.Size = new System.Drawing.Size(100, 30);
             this.status.TabStop = false;
             // 
+            // strzalkaLewo
+            // 
+            this.strzalkaLewo.BackColor = System.Drawing.Color.Transparent;
+            this.strzalkaLewo.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.strzalkaLewo.Image = global::launcher_SyvafenRALSAVEL.Properties.Resources.news_button_left_normal;
+            this.strzalkaLewo.Location = new System.Drawing.Point(25, 505);
+            this.strzalkaLewo.Name = "strzalkaLewo";
+            this.strzalkaLewo.Size = new System.Drawing.Size(30, 60);
+            this.strzalkaLewo.TabStop = false;
+            this.strzalkaLewo.Click += new System.EventHandler(this.strzalkaLewo_Click);
+            this.strzalkaLewo.MouseEnter += new System.EventHandler(this.strzalkaLewo_MouseEnter);
+            this.strzalkaLewo.MouseLeave += new System.EventHandler(this.strzalkaLewo_MouseLeave);
+            // 
+            // strzalkaPrawo
+            // 
+            this.strzalkaPrawo.BackColor = System.Drawing.Color.Transparent;
+            this.strzalkaPrawo.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.strzalkaPrawo.Image = global::launcher_SyvafenRALSAVEL.Properties.Resources.news_button_right_normal;
+            this.strzalkaPrawo.Location = new System.Drawing.Point(945, 505);
+            this.strzalkaPrawo.Name = "strzalkaPrawo";
+            this.strzalkaPrawo.Size = new System.Drawing.Size(30, 60);
+            this.strzalkaPrawo.TabStop = false;
+            this.strzalkaPrawo.Click += new System.EventHandler(this.strzalkaPrawo_Click);
+            this.strzalkaPrawo.MouseEnter += new System.EventHandler(this.strzalkaPrawo_MouseEnter);
+            this.strzalkaPrawo.MouseLeave += new System.EventHandler(this.strzalkaPrawo_MouseLeave);
+            // 
             // Form1
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
@@ -88,6 +118,8 @@ namespace launcher_SyvafenRALSAVEL
             this.Controls.Add(this.minimalizuj);
             this.Controls.Add(this.zamknij);
             this.Controls.Add(this.status);
+            this.Controls.Add(this.strzalkaLewo);
+            this.Controls.Add(this.strzalkaPrawo);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "Form1";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
@@ -97,6 +129,8 @@ namespace launcher_SyvafenRALSAVEL
             ((System.ComponentModel.ISupportInitialize)(this.zamknij)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.minimalizuj)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.status)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.strzalkaLewo)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.strzalkaPrawo)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -107,5 +141,7 @@ namespace launcher_SyvafenRALSAVEL
         private System.Windows.Forms.PictureBox zamknij;
         private System.Windows.Forms.PictureBox minimalizuj;
         private System.Windows.Forms.PictureBox status;
+        private System.Windows.Forms.PictureBox strzalkaLewo;
+        private System.Windows.Forms.PictureBox strzalkaPrawo;
     }
 }

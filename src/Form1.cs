@@ -1,6 +1,7 @@
 // RALSAVEL START
 
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
@@ -22,8 +23,13 @@ namespace launcher_SyvafenRALSAVEL
     /// </summary>
     public partial class Form1 : Form
     {
-        // Adres strony wersji z pliku admina.
+        // Adresy strony wersji i kanału newsów z pliku admina.
         private string adresWersji;
+        private string adresNewsow;
+
+        // Elementy kanału newsów, pokazywane po trzy na stronie, i przyciski stron.
+        private List<XElement> newsy = new List<XElement>();
+        private List<PictureBox> przyciskiStron = new List<PictureBox>();
 
         // Klucz programu w Globals (kaper, button_kaper_enabled, kaper_wersja...) i przedrostek jego obrazów.
         private static readonly string[,] kafelki =
@@ -51,6 +57,10 @@ namespace launcher_SyvafenRALSAVEL
                 pobierz.MouseLeave += (s, e) => pobierz.BackgroundImage = pobierz.Text == "Aktualizuj" ? Resources.Universal_Aktualizuj_hover1 : null;
                 Controls.Add(pobierz);
             }
+            for (int i = 0; i < 3; i++)
+            {
+                Controls.Add(new Label { Name = "news_" + i, Location = new Point(70 + i * 290, 475), Size = new Size(280, 130), BackColor = Color.Transparent });
+            }
         }
 
         /// <summary>
@@ -77,6 +87,11 @@ namespace launcher_SyvafenRALSAVEL
             if (online)
             {
                 PrzetworzWersje(Pobierz(adresWersji));
+                string kanal = Pobierz(adresNewsow);
+                if (kanal != null)
+                {
+                    PrzetworzNewsy(kanal);
+                }
             }
         }
 
@@ -112,6 +127,47 @@ namespace launcher_SyvafenRALSAVEL
         }
 
         /// <summary>
+        /// Takes the items of the RSS feed and shows its first page, with one page button a page.
+        /// </summary>
+        internal void PrzetworzNewsy(string xml)
+        {
+            newsy = XDocument.Parse(xml).Descendants("item").ToList();
+            int stron = (newsy.Count + 2) / 3;
+            for (int nr = 1; nr <= stron; nr++)
+            {
+                int strona = nr;
+                PictureBox przycisk = new PictureBox { Name = "strona_" + nr, Location = new Point(500 - stron * 11 + (nr - 1) * 22, 612), Size = new Size(16, 16), BackColor = Color.Transparent, Cursor = Cursors.Hand };
+                przycisk.Click += (s, e) => PokazStrone(strona);
+                przyciskiStron.Add(przycisk);
+                Controls.Add(przycisk);
+            }
+            PokazStrone(1);
+        }
+
+        /// <summary>
+        /// Shows the items of one page with their titles, Polish dates and descriptions; a page
+        /// before the first or past the last changes nothing.
+        /// </summary>
+        private void PokazStrone(int strona)
+        {
+            if (strona < 1 || (strona - 1) * 3 >= newsy.Count)
+            {
+                return;
+            }
+            Globals.nr_wyswietlonej_strony = strona;
+            Globals.listItemsToShow = newsy.Skip((strona - 1) * 3).Take(3).ToList();
+            for (int i = 0; i < 3; i++)
+            {
+                XElement news = Globals.listItemsToShow.ElementAtOrDefault(i);
+                Controls["news_" + i].Text = news == null ? "" : news.Element("title").Value + "\n" + Utils.PrzetworzDate(news.Element("pubDate").Value) + "\n\n" + news.Element("description").Value;
+            }
+            for (int i = 0; i < przyciskiStron.Count; i++)
+            {
+                przyciskiStron[i].Image = i + 1 == strona ? Resources.stronicowanie_active_button_filled : Resources.stronicowanie_active_button;
+            }
+        }
+
+        /// <summary>
         /// Without the admin file listaProgramow stays null and no program is listed.
         /// </summary>
         private void WczytajPlikAdmina()
@@ -124,6 +180,7 @@ namespace launcher_SyvafenRALSAVEL
                 XElement admin = XDocument.Load(plik).Root;
                 Globals.listaProgramow = admin.Elements("Program").ToList();
                 adresWersji = (string)admin.Element("WersjeUrl");
+                adresNewsow = (string)admin.Element("NewsUrl");
                 foreach (XElement program in Globals.listaProgramow)
                 {
                     Globals.Programs.Add(new Klasy.Program { Nazwa = (string)program.Attribute("nazwa"), Sciezka = (string)program.Attribute("sciezka") });
@@ -215,6 +272,36 @@ namespace launcher_SyvafenRALSAVEL
         private void minimalizuj_Click(object sender, EventArgs e)
         {
             WindowState = FormWindowState.Minimized;
+        }
+
+        private void strzalkaLewo_Click(object sender, EventArgs e)
+        {
+            PokazStrone(Globals.nr_wyswietlonej_strony - 1);
+        }
+
+        private void strzalkaPrawo_Click(object sender, EventArgs e)
+        {
+            PokazStrone(Globals.nr_wyswietlonej_strony + 1);
+        }
+
+        private void strzalkaLewo_MouseEnter(object sender, EventArgs e)
+        {
+            strzalkaLewo.Image = Resources.news_button_left_hover;
+        }
+
+        private void strzalkaLewo_MouseLeave(object sender, EventArgs e)
+        {
+            strzalkaLewo.Image = Resources.news_button_left_normal;
+        }
+
+        private void strzalkaPrawo_MouseEnter(object sender, EventArgs e)
+        {
+            strzalkaPrawo.Image = Resources.news_button_right_hover;
+        }
+
+        private void strzalkaPrawo_MouseLeave(object sender, EventArgs e)
+        {
+            strzalkaPrawo.Image = Resources.news_button_right_normal;
         }
 
         private void minimalizuj_MouseEnter(object sender, EventArgs e)

@@ -31,7 +31,7 @@ namespace tests
         }
 
         [Fact]
-        public void BezPlikuAdminaIOfflineKafelkiSaNieaktywneINicNieJestDoPobrania()
+        public void BezPlikuAdminaIOfflineKafelkiSaNieaktywneANicNieJestDoPobraniaAniDoCzytania()
         {
             File.Delete(Pomoc.PlikAdmina);
             using (Form1 okno = new Form1())
@@ -43,6 +43,8 @@ namespace tests
                 Pomoc.PokazujeObraz("B2C_Normal", okno, "kafelek_abStore");
                 Pomoc.PokazujeObraz("Offline", okno, "status");
                 Assert.False(Pomoc.Znajdz(okno, "pobierz_kaper").Visible);
+                Pomoc.Klik(okno, "strzalkaPrawo");
+                Assert.Equal("", Pomoc.Znajdz(okno, "news_0").Text);
             }
         }
 
