@@ -29,9 +29,10 @@ namespace launcher_SyvafenRALSAVEL
 
         // Elementy kanału newsów, pokazywane po trzy na stronie, i przyciski stron.
         private List<XElement> newsy = new List<XElement>();
-        private List<PictureBox> przyciskiStron = new List<PictureBox>();
+        private readonly List<PictureBox> przyciskiStron = new List<PictureBox>();
 
-        // Klucz programu w Globals (kaper, button_kaper_enabled, kaper_wersja...) i przedrostek jego obrazów.
+        // Klucz programu w Globals (kaper, button_kaper_enabled, kaper_wersja...) i przedrostek jego
+        // obrazów; abStore, który nie ma wersji, stoi na końcu.
         private static readonly string[,] kafelki =
         {
             { "kaper", "Kp" }, { "fakir", "Fk" }, { "gang", "Gn" }, { "mag_mobile", "Mb" }, { "fakturka", "Fr" },
