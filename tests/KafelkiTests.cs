@@ -13,15 +13,19 @@ namespace tests
         public void PlikAdminaDajeWersjeIStanyKafelkow()
         {
             string kaper = Pomoc.Folder();
+            string mag = Pomoc.Folder();
             Pomoc.Plik(kaper + "admin_init.ini", "PROGVER=12.40a\nBUILD=15\n");
-            using (Form okno = Pomoc.OtworzOkno(Globals.kaper, kaper, Globals.gang, Pomoc.Folder()))
+            Pomoc.Plik(mag + "admin_init.ini", "PROGVER=12.4\nBUILD=3\n");
+            using (Form okno = Pomoc.OtworzOkno(Globals.kaper, kaper, Globals.gang, Pomoc.Folder(), Globals.mag, mag))
             {
-                Assert.Equal(2, Globals.listaProgramow.Count());
-                Assert.Equal(new[] { Globals.kaper, Globals.gang }, Globals.Programs.Select(p => p.Nazwa));
+                Assert.Equal(3, Globals.listaProgramow.Count());
+                Assert.Equal(new[] { Globals.kaper, Globals.gang, Globals.mag }, Globals.Programs.Select(p => p.Nazwa));
                 Assert.Equal("1240a.15", Globals.kaper_wersja);
                 Assert.True(Globals.button_kaper_enabled);
                 Assert.Equal("0.0.0.0", Globals.gang_wersja);
                 Assert.False(Globals.button_gang_enabled);
+                Assert.Equal("12.4", Globals.mag_wersja);
+                Assert.True(Globals.button_mag_enabled);
                 Assert.Contains("1240a.15", Pomoc.Znajdz(okno, "opis_kaper").Text);
                 Pomoc.PokazujeObraz("Kp_Normal", okno, "kafelek_kaper");
                 Pomoc.PokazujeObraz("Gn_inactive", okno, "kafelek_gang");

@@ -369,15 +369,15 @@ namespace launcher_SyvafenRALSAVEL.Klasy
                     }
                 }
                 str.Close();
-                // These programs report ProgVer as written; the rest are reformatted like the
-                // online version so both can be compared.
-                if (nazwaProgramu == "WF-Mag Mobile 2" || nazwaProgramu == "RALSAVEL Mobile" || nazwaProgramu == "RALSAVEL Fakturka" || nazwaProgramu == "WF-Fakturka")
+                // These programs, and a ProgVer too short to reformat or missing from the file,
+                // report ProgVer as written; the rest are reformatted like the online version so
+                // both can be compared.
+                if (nazwaProgramu == "WF-Mag Mobile 2" || nazwaProgramu == "RALSAVEL Mobile" || nazwaProgramu == "RALSAVEL Fakturka" || nazwaProgramu == "WF-Fakturka" || ProgVer.Length < 6)
                 {
                     nrWersji = ProgVer;
                 }
                 else
                 {
-                    // Throws if ProgVer is shorter than six characters or missing from the file.
                     nrWersji = ProgVer.Substring(0, 2) + ProgVer.Substring(3, 3) + "." + Build;
                 }
             }
