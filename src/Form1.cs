@@ -53,7 +53,7 @@ namespace launcher_SyvafenRALSAVEL
                 Controls.Add(kafelek);
                 Controls.Add(new Label { Name = "opis_" + program, Location = new Point(kafelek.Left, kafelek.Bottom + 2), Size = new Size(170, 45), BackColor = Color.Transparent });
                 Button pobierz = new Button { Name = "pobierz_" + program, Location = new Point(kafelek.Left, kafelek.Bottom + 49), Size = new Size(170, 26), BackgroundImageLayout = ImageLayout.Stretch, Visible = false };
-                pobierz.Click += (s, e) => Process.Start(Path.Combine(Utils.ZwrocSicezkeDoCommonFiles(), Globals.smallDownloaderEXE), "\"" + Pole(program) + "\"");
+                pobierz.Click += (s, e) => Process.Start(Path.Combine(Utils.ZwrocSciezkeDoCommonFiles(), Globals.smallDownloaderEXE), "\"" + Pole(program) + "\"");
                 pobierz.MouseEnter += (s, e) => pobierz.BackgroundImage = pobierz.Text == "Aktualizuj" ? Resources.Universal_Aktualizuj_hover : null;
                 pobierz.MouseLeave += (s, e) => pobierz.BackgroundImage = pobierz.Text == "Aktualizuj" ? Resources.Universal_Aktualizuj_hover1 : null;
                 Controls.Add(pobierz);

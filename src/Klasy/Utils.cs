@@ -174,7 +174,7 @@ namespace launcher_SyvafenRALSAVEL.Klasy
         /// <summary>
         /// Returns an empty string when the expected variable is not set.
         /// </summary>
-        public static string ZwrocSicezkeDoCommonFiles()
+        public static string ZwrocSciezkeDoCommonFiles()
         {
             string result = "";
 
