@@ -25,12 +25,10 @@ namespace launcher_SyvafenRALSAVEL.Klasy
             try
             {
                 int tmp_start = 0;
-                int tmp_end = 0;
                 int tmp2_start = 0;
                 int tmp2_end = 0;
                 int i = 0;
                 int k = 0;
-                int len = 0;
                 string wersja = "";
                 string build = "";
 
@@ -158,16 +156,14 @@ namespace launcher_SyvafenRALSAVEL.Klasy
 
         public static bool HasConnection()
         {
-            bool result = false;
             try
             {
                 System.Net.Dns.GetHostEntry("www.google.com");
-                result = true;
-                return result;
+                return true;
             }
             catch
             {
-                return result;
+                return false;
             }
         }
 
@@ -284,7 +280,6 @@ namespace launcher_SyvafenRALSAVEL.Klasy
 
         public static string PobierzWersjeProgramu(string path, string nazwaProgramu)
         {
-            string version = "";
             string tmp = "";
             string exepath = "";
             if (nazwaProgramu == "WF-KaPeR dla Windows" || nazwaProgramu == "WF-KaPeR" || nazwaProgramu == "RALSAVEL Kaper")
@@ -384,8 +379,6 @@ namespace launcher_SyvafenRALSAVEL.Klasy
             else if (File.Exists(exepath))
             {
                 System.Diagnostics.FileVersionInfo fvi = System.Diagnostics.FileVersionInfo.GetVersionInfo(exepath);
-                string version1 = fvi.FileVersion;
-                string version2 = fvi.ProductVersion;
                 // Built from the numeric parts, so it always has four dot-separated numbers.
                 nrWersji = fvi.FileMajorPart.ToString() + "." + fvi.FileMinorPart.ToString() + "." + fvi.FileBuildPart.ToString() + "." + fvi.FilePrivatePart.ToString();
             }
