@@ -24,11 +24,11 @@ namespace launcher_SyvafenRALSAVEL.Klasy
             string result = "";
             try
             {
-                int tmp_start = 0;
-                int tmp2_start = 0;
-                int tmp2_end = 0;
-                int i = 0;
-                int k = 0;
+                int program_start = 0;
+                int build_start = 0;
+                int build_end = 0;
+                int wersja_start = 0;
+                int wersja_end = 0;
                 string wersja = "";
                 string build = "";
 
@@ -36,10 +36,10 @@ namespace launcher_SyvafenRALSAVEL.Klasy
                 {
                     // program2 is used where the page names it, else program; the catch is
                     // reached only when html or program2 is null.
-                    tmp_start = html.IndexOf(program2);
-                    if (tmp_start == -1)
+                    program_start = html.IndexOf(program2);
+                    if (program_start == -1)
                     {
-                        tmp_start = html.IndexOf(program);
+                        program_start = html.IndexOf(program);
                     }
                     else
                     {
@@ -48,22 +48,22 @@ namespace launcher_SyvafenRALSAVEL.Klasy
                 }
                 catch
                 {
-                    tmp_start = html.IndexOf(program);
+                    program_start = html.IndexOf(program);
                 }
 
-                // When neither name is on the page, tmp_start is -1 and this IndexOf throws, so
-                // the result stays empty.
-                i = html.IndexOf("Version</TD><TD>", tmp_start);
-                k = html.IndexOf("</TD></TR><TR><TD>Build", i);
+                // When neither name is on the page, program_start is -1 and this IndexOf throws,
+                // so the result stays empty.
+                wersja_start = html.IndexOf("Version</TD><TD>", program_start);
+                wersja_end = html.IndexOf("</TD></TR><TR><TD>Build", wersja_start);
 
                 // Długość wyciętego tekstu to dopasowanie długości wyrażenia "Version</TD><TD>", np. od [16:].
-                wersja = html.Substring((i + 16), (k - i) - 16);
+                wersja = html.Substring((wersja_start + 16), (wersja_end - wersja_start) - 16);
 
                 // 18 is the length of "<TD>Build</TD><TD>", so the substring starts right after
                 // that tag.
-                tmp2_start = html.IndexOf("<TD>Build</TD><TD>", k);
-                tmp2_end = html.IndexOf("</TD></TR><TR><TD>Date", tmp2_start);
-                build = html.Substring((tmp2_start + 18), (tmp2_end - tmp2_start) - 18);
+                build_start = html.IndexOf("<TD>Build</TD><TD>", wersja_end);
+                build_end = html.IndexOf("</TD></TR><TR><TD>Date", build_start);
+                build = html.Substring((build_start + 18), (build_end - build_start) - 18);
 
                 wersja = wersja.Replace(Environment.NewLine, string.Empty);
 
@@ -204,10 +204,10 @@ namespace launcher_SyvafenRALSAVEL.Klasy
         /// </summary>
         public static int GetOSArchitecture()
         {
-            string x = Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE");
+            string architecture = Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE");
             // A 32-bit process on 64-bit Windows also sees "x86" here, so this reports the
             // process, not the OS.
-            if (!String.IsNullOrEmpty(x) && String.Compare(x, 0, "x86", 0, 3, true) != 0)
+            if (!String.IsNullOrEmpty(architecture) && String.Compare(architecture, 0, "x86", 0, 3, true) != 0)
             {
                 return 64;
             }
@@ -280,27 +280,27 @@ namespace launcher_SyvafenRALSAVEL.Klasy
 
         public static string PobierzWersjeProgramu(string path, string nazwaProgramu)
         {
-            string tmp = "";
+            string inipath = "";
             string exepath = "";
             if (nazwaProgramu == "WF-KaPeR dla Windows" || nazwaProgramu == "WF-KaPeR" || nazwaProgramu == "RALSAVEL Kaper")
             {
                 // path must end with a directory separator because names are appended directly.
-                tmp = path + @"admin_init.ini";
+                inipath = path + @"admin_init.ini";
                 exepath = path + @"wfkaper.exe";
             }
             else if (nazwaProgramu == "WF-FaKir dla Windows" || nazwaProgramu == "WF-FaKir" || nazwaProgramu == "RALSAVEL Fakir")
             {
-                tmp = path + @"admin_init.ini";
+                inipath = path + @"admin_init.ini";
                 exepath = path + @"wffakir.exe";
             }
             else if (nazwaProgramu == "WF-GANG dla Windows" || nazwaProgramu == "WF-GANG" || nazwaProgramu == "RALSAVEL Gang")
             {
-                tmp = path + @"admin_init.ini";
+                inipath = path + @"admin_init.ini";
                 exepath = path + @"wfgang.exe";
             }
             else if (nazwaProgramu == "WF-Mag Mobile 2" || nazwaProgramu == "WF-MagMobile2" || nazwaProgramu == "RALSAVEL Mobile")
             {
-                tmp = path + @"Konsola\admin_init.ini";
+                inipath = path + @"Konsola\admin_init.ini";
                 exepath = path + @"Konsola zarządzająca\ERPLite.exe";
                 // Switches to the alternative executable path when the main console executable is
                 // missing.
@@ -311,42 +311,42 @@ namespace launcher_SyvafenRALSAVEL.Klasy
             }
             else if (nazwaProgramu == "WF-Fakturka")
             {
-                tmp = path + @"admin_init.ini";
+                inipath = path + @"admin_init.ini";
                 exepath = path + @"WFFakturka.exe";
             }
             else if (nazwaProgramu == "RALSAVEL Fakturka")
             {
-                tmp = path + @"admin_init.ini";
+                inipath = path + @"admin_init.ini";
                 exepath = path + @"Fakturka.exe";
             }
             else if (nazwaProgramu == "WF-Mag dla Windows" || nazwaProgramu == "WF-Mag" || nazwaProgramu == "RALSAVEL Mag")
             {
-                tmp = path + @"admin_init.ini";
+                inipath = path + @"admin_init.ini";
                 exepath = path + @"wfmag.exe";
             }
             else if (nazwaProgramu == "WF-Analizy" || nazwaProgramu == "RALSAVEL Analizy")
             {
-                tmp = path + @"admin_init.ini";
+                inipath = path + @"admin_init.ini";
                 exepath = path + @"wfanalizy.exe";
             }
             else if (nazwaProgramu == "WF-bEST dla Windows" || nazwaProgramu == "WF-bEST" || nazwaProgramu == "RALSAVEL Best")
             {
-                tmp = path + @"admin_init.ini";
+                inipath = path + @"admin_init.ini";
                 exepath = path + @"wfbest.exe";
             }
             else if (nazwaProgramu == "WF-Aukcje" || nazwaProgramu == "WF-Aukcje" || nazwaProgramu == "RALSAVEL Aukcje")
             {
-                tmp = path + @"admin_init.ini";
+                inipath = path + @"admin_init.ini";
                 exepath = path + @"wfaukcje.exe";
             }
 
             string nrWersji = "";
             string ProgVer = "";
             string Build = "";
-            if (File.Exists(tmp))
+            if (File.Exists(inipath))
             {
                 string linia;
-                StreamReader str = new StreamReader(tmp);
+                StreamReader str = new StreamReader(inipath);
                 while ((linia = str.ReadLine()) != null)
                 {
                     if (linia != "" && linia != null)
