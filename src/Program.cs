@@ -21,7 +21,7 @@ namespace launcher_SyvafenRALSAVEL
             {
                 // A second launch exits silently without showing a window; the using block keeps
                 // the mutex held until Application.Run returns.
-                if (single == true)
+                if (single)
                 {
                     // Both calls must precede the first form; SetCompatibleTextRenderingDefault
                     // throws once any window has been created.

@@ -158,7 +158,7 @@ namespace launcher_SyvafenRALSAVEL.Klasy
         {
             try
             {
-                System.Net.Dns.GetHostEntry("www.google.com");
+                Dns.GetHostEntry("www.google.com");
                 return true;
             }
             catch
@@ -349,7 +349,7 @@ namespace launcher_SyvafenRALSAVEL.Klasy
                 StreamReader str = new StreamReader(inipath);
                 while ((linia = str.ReadLine()) != null)
                 {
-                    if (linia != "" && linia != null)
+                    if (linia != "")
                     {
                         // Case-insensitive search, but Substring assumes the key starts the line;
                         // later matches overwrite earlier ones.
@@ -378,7 +378,7 @@ namespace launcher_SyvafenRALSAVEL.Klasy
             }
             else if (File.Exists(exepath))
             {
-                System.Diagnostics.FileVersionInfo fvi = System.Diagnostics.FileVersionInfo.GetVersionInfo(exepath);
+                FileVersionInfo fvi = FileVersionInfo.GetVersionInfo(exepath);
                 // Built from the numeric parts, so it always has four dot-separated numbers.
                 nrWersji = fvi.FileMajorPart.ToString() + "." + fvi.FileMinorPart.ToString() + "." + fvi.FileBuildPart.ToString() + "." + fvi.FilePrivatePart.ToString();
             }
