@@ -134,7 +134,7 @@ namespace launcher_SyvafenRALSAVEL.Klasy
         public static bool button_aukcje_jest_do_pobrania = false;
         public static bool button_abStore_jest_do_pobrania = false;
 
-        // Status buttonów 'Pobierz'.
+        // Status buttonów programów (włączony/wyłączony).
         public static bool button_kaper_enabled;
         /// <summary>
         /// Left at the default false until assigned.

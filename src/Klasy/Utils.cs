@@ -199,8 +199,8 @@ namespace launcher_SyvafenRALSAVEL.Klasy
         }
 
         /// <summary>
-        /// Anything other than x86 counts as 64-bit, including a missing variable; the comparison
-        /// ignores case.
+        /// Anything other than x86 counts as 64-bit, but a missing variable counts as 32-bit; the
+        /// comparison ignores case.
         /// </summary>
         public static int GetOSArchitecture()
         {
